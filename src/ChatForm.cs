@@ -620,12 +620,12 @@ namespace Shockvoice.Plugin.Chat
 		{
 			try
 			{
-				// With null, the main page tab gets a star only while a private tab is selected,
-				// since the main page is then out of view.
+				// With null, the main page tab gets a single star only while a private tab is
+				// selected, since the main page is then out of view.
 				if (chatWindow == null)
 				{
 					// add a star for server chat window
-					if (this.tcChat.SelectedTab.Tag != null)
+					if (this.tcChat.SelectedTab.Tag != null && !this.tcChat.TabPages[0].Text.StartsWith("*"))
 					{
 						this.tcChat.TabPages[0].Text = "*" + this.tcChat.TabPages[0].Text;
 					}
