@@ -179,10 +179,10 @@ namespace Shockvoice.Plugin.Chat
 					{
 						// get the parent window for this textbox
 						chatWindow = (ChatWindow)this.tcChat.SelectedTab.Tag;
-						// TrimEnd with an empty array removes trailing whitespace of any kind, so
+						// TrimEnd with no arguments removes trailing whitespace of any kind, so
 						// input of only spaces becomes empty.
-						input = chatWindow.textinput.Text.TrimEnd(new char[0]);
-						input = input.TrimStart(new char[] { '\r', '\n' });
+						input = chatWindow.textinput.Text.TrimEnd();
+						input = input.TrimStart('\r', '\n');
 						// The box is cleared before sending, so the text is not kept if sending
 						// reports an error.
 						chatWindow.textinput.Text = "";
@@ -206,8 +206,8 @@ namespace Shockvoice.Plugin.Chat
 						// KeyPress runs before the Enter character reaches the box, so in the
 						// multiline main box that newline lands in the box after it is cleared;
 						// the TrimStart below removes it from the start of the next message.
-						input = txtChatInput.Text.TrimEnd(new char[0]);
-						input = input.TrimStart(new char[] { '\r', '\n' });
+						input = txtChatInput.Text.TrimEnd();
+						input = input.TrimStart('\r', '\n');
 						txtChatInput.Text = "";
 						if (input.Length > 0)
 						{
